@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// One instance of T, made on first use and kept across scene loads.
+/// </summary>
+public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
+{
+	static T instance;
+
+	public static T Instance
+	{
+		get
+		{
+			if (!instance)
+			{
+				instance = new GameObject(typeof(T).Name).AddComponent<T>();
+				DontDestroyOnLoad(instance.gameObject);
+			}
+			return instance;
+		}
+	}
+}
