@@ -179,7 +179,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.Save();
                     }
                     LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Owl! Now Start Sparrow Hunting! Click on Next to Start";
-                    LastLEvelText.SetActive(false);
+                    LastLEvelText.SetActive(true);
                 }
             }
             else if (DataCentre.BirdID_Env01 == 7)
@@ -328,7 +328,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.Save();
                     }
                     LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Owl! Now Start Sparrow Hunting! Click on Next to Start";
-                    LastLEvelText.SetActive(false);
+                    LastLEvelText.SetActive(true);
                 }
             }
             else if (DataCentre.BirdID_Env02 == 7)
@@ -475,7 +475,7 @@ public class LevelCompleteController : IMenuController
                         DataCentre.Save();
                     }
                     LastLEvelText.GetComponent<Text>().text = "You have completed all levels of Bird Owl! Now Start Sparrow Hunting! Click on Next to Start";
-                    LastLEvelText.SetActive(false);
+                    LastLEvelText.SetActive(true);
                 }
             }
             else if (DataCentre.BirdID_Env03 == 7)

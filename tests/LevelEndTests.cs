@@ -26,11 +26,11 @@ public class LevelEndTests : GameTest
 	public void Level9UnlocksTheNextBirdAndNextGoesToBirdSelection()
 	{
 		Launch();
-		Type(ToLevel(3, 2, 9));
+		Type(ToLevel(3, 6, 9));
 		Win();
 
-		Assert.True(DataCentre.UnlockBirdEnvironment3[2]);
-		Assert.Contains("LevelCompleteController.LastLEvelText: You have completed all levels of Bird Duck!", Last);
+		Assert.True(DataCentre.UnlockBirdEnvironment3[6]);
+		Assert.Contains("LevelCompleteController.LastLEvelText: You have completed all levels of Bird Owl!", Last);
 		Type("LevelCompleteController.NextButton");
 		Assert.Contains("menus: BirdSelectionController\n", Last);
 		Assert.Contains("scene: MainMenu", Last);
