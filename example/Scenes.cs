@@ -47,6 +47,7 @@ public static class Scenes
 		int first = Engine.objects.Count;
 		MyUICameraSettings canvas = Add<MyUICameraSettings>("Canvas", true);
 		canvas.gameObject.AddComponent<Canvas>();
+		canvas.gameObject.AddComponent<DataCentre>();
 		MainMenuController main = Add<MainMenuController>("MainMenu", false);
 		main.gameObject.AddComponent<LikeAndRateGameScript>();
 		main.Environments = new GameObject("Environments").AddComponent<EnhanceScrollViewHorizontal>();
@@ -76,6 +77,7 @@ public static class Scenes
 	{
 		int first = Engine.objects.Count;
 		GameMaster master = Add<GameMaster>("GameMaster", true);
+		master.gameObject.AddComponent<ManageBullets>();
 		master.spawnPoints = Enumerable.Range(0, 10).Select(i => Place("SpawnPoint", new Vector3(i * 10 - 45, 30, 0))).ToArray();
 		master.animals = new[] { "Crow", "Duck", "Eagle", "Pigeon", "Seagul", "Owl", "Sparrow" }.Select(Bird).ToArray();
 		Place("Random01", new Vector3(300, 40, 300));
