@@ -162,7 +162,7 @@ public static class Scenes
 	{
 		foreach (MonoBehaviour owner in Engine.objects.Skip(first).SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList())
 		{
-			foreach (FieldInfo field in owner.GetType().GetFields().Where(f => f.GetValue(owner) == null))
+			foreach (FieldInfo field in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.GetValue(owner) == null))
 			{
 				if (field.FieldType == typeof(Text))
 				{

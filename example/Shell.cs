@@ -150,7 +150,7 @@ public static class Shell
 		text.AppendLine("menus: " + string.Join(", ", live.OfType<IMenuController>().Select(m => m.GetType().Name)));
 		foreach (MonoBehaviour owner in live)
 		{
-			foreach (FieldInfo field in owner.GetType().GetFields())
+			foreach (FieldInfo field in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
 				object value = field.GetValue(owner);
 				Text label = value as Text ?? (value is GameObject g && g ? g.GetComponent<Text>() : null);
