@@ -22,7 +22,7 @@ namespace UnityEngine
 		internal static string sceneName = "";
 		internal static string pendingScene;
 		internal static bool building;
-		internal static List<Object> doomed = new List<Object>();
+		internal static List<GameObject> doomed = new List<GameObject>();
 		static int frameCount;
 		static List<Call> calls = new List<Call>();
 		static List<Routine> routines = new List<Routine>();
@@ -95,10 +95,7 @@ namespace UnityEngine
 					Step(r);
 				}
 			}
-			foreach (Object o in doomed.ToList())
-			{
-				Kill(o as GameObject ?? ((Component)o).gameObject);
-			}
+			doomed.ToList().ForEach(Kill);
 			doomed.Clear();
 			if (pendingScene == null)
 			{

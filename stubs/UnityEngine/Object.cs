@@ -44,11 +44,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Takes effect at the end of the frame.
+		/// Destroys a GameObject at the end of the frame.
 		/// </summary>
 		public static void Destroy(Object obj)
 		{
-			Engine.doomed.Add(obj);
+			Engine.doomed.Add((GameObject)obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
