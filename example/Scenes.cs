@@ -1,5 +1,6 @@
 // The game's scenes, built in code as the scene files would hold them; an object that is only a
 // panel, label or icon is a blank placeholder.
+using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -11,17 +12,28 @@ public static class Scenes
 	public static void Register()
 	{
 		Engine.buildOrder = new[] { "Loading", "ForestEnv01", "ForestEnv02", "ForestEnv03", "MainMenu" };
-		Engine.scenes["Loading"] = () => Add<LoadingMainMEnu>("Loading", true);
-		Engine.scenes["MainMenu"] = MainMenu;
-		Engine.scenes["ForestEnv01"] = Engine.scenes["ForestEnv02"] = Engine.scenes["ForestEnv03"] = Hunt;
-		Engine.scenes["Menu"] = Menu;
-		Engine.scenes["Forest"] = Forest;
-		Engine.scenes["NightSelection"] = NightSelection;
+		Engine.scenes["Loading"] = Filled(() => Add<LoadingMainMEnu>("Loading", true));
+		Engine.scenes["MainMenu"] = Filled(MainMenu);
+		Engine.scenes["ForestEnv01"] = Engine.scenes["ForestEnv02"] = Engine.scenes["ForestEnv03"] = Filled(Hunt);
+		Engine.scenes["Menu"] = Filled(Menu);
+		Engine.scenes["Forest"] = Filled(Forest);
+		Engine.scenes["NightSelection"] = Filled(NightSelection);
+	}
+
+	/// <summary>
+	/// Builds the scene, then fills the fields its scripts left empty with blank placeholders.
+	/// </summary>
+	static Action Filled(Action build)
+	{
+		return () => {
+			int first = Engine.objects.Count;
+			build();
+			Fill(first);
+		};
 	}
 
 	static void MainMenu()
 	{
-		int first = Engine.objects.Count;
 		if (!Object.FindObjectOfType<MyUICameraSettings>())
 		{
 			MenuCanvas();
@@ -36,7 +48,6 @@ public static class Scenes
 		marketing.Day = 1;
 		marketing.Month = 6;
 		marketing.Year = 2017;
-		Fill(first);
 	}
 
 	/// <summary>
@@ -75,7 +86,6 @@ public static class Scenes
 
 	static void Hunt()
 	{
-		int first = Engine.objects.Count;
 		GameMaster master = Add<GameMaster>("GameMaster", true);
 		master.gameObject.AddComponent<ManageBullets>();
 		master.spawnPoints = Enumerable.Range(0, 10).Select(i => Place("SpawnPoint", new Vector3(i * 10 - 45, 30, 0))).ToArray();
@@ -84,7 +94,6 @@ public static class Scenes
 		Place("Random02", new Vector3(-300, 40, 300));
 		Place("Random03", new Vector3(0, 40, -300));
 		Place("Desert", Vector3.zero);
-		Fill(first);
 	}
 
 	static GameObject Bird(string name)
@@ -98,14 +107,11 @@ public static class Scenes
 
 	static void Menu()
 	{
-		int first = Engine.objects.Count;
 		Add<FunctionScript>("Menu", true).mainCamera = MainCamera();
-		Fill(first);
 	}
 
 	static void Forest()
 	{
-		int first = Engine.objects.Count;
 		Add<PauseResume>("PauseResume", true).mainCamera = MainCamera();
 		Place("Player", new Vector3(0, 0, 0));
 		AttackScript animal = Add<AttackScript>("Deer", true);
@@ -115,14 +121,11 @@ public static class Scenes
 		animal.TurnSpeed = 8;
 		animal.AnimWalkSpeed = 0.5f;
 		animal.AnimTurnSpeed = 0.2f;
-		Fill(first);
 	}
 
 	static void NightSelection()
 	{
-		int first = Engine.objects.Count;
 		Add<NightLevelSelection>("NightLevelSelection", true).mainCamera = MainCamera();
-		Fill(first);
 	}
 
 	static T Add<T>(string name, bool active) where T : Component

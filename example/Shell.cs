@@ -102,17 +102,18 @@ public static class Shell
 		{
 			int number;
 			Type menu = typeof(DataCentre).Assembly.GetType(words[1]);
+			Component panel = menu == null ? null : Find(menu, true);
 			if (int.TryParse(words[1], out number))
 			{
 				args[0] = number;
 			}
-			else if (menu == null || !Find(menu, true))
+			else if (!panel)
 			{
 				return "unknown menu: " + words[1];
 			}
 			else
 			{
-				args[0] = Find(menu, true);
+				args[0] = panel;
 			}
 		}
 		try

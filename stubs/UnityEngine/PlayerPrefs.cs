@@ -8,20 +8,21 @@ namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
+		const string Path = "playerprefs.txt";
 		internal static Dictionary<string, string> values;
 
 		public static int GetInt(string key)
 		{
-			values = values ?? Read("playerprefs.txt");
+			values = values ?? Read(Path);
 			string value;
 			return values.TryGetValue(key, out value) ? int.Parse(value) : 0;
 		}
 
 		public static void SetInt(string key, int value)
 		{
-			values = values ?? Read("playerprefs.txt");
+			values = values ?? Read(Path);
 			values[key] = value.ToString();
-			Write("playerprefs.txt", values);
+			Write(Path, values);
 		}
 
 		internal static Dictionary<string, string> Read(string path)
