@@ -4,9 +4,11 @@
 //   wait S             run S seconds of frames
 //   scene NAME         load that scene
 //   hit TAG            the first live prey collides with an object of that tag
-// After each line it prints the loaded scene, the active menus, each active Text and what the
-// stand-ins recorded since.
+// After each line it prints the loaded scene, the active menus, each active Text, the shown panels
+// and icons, the carousels' centres, where the moving objects are and what the stand-ins recorded
+// since.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -134,13 +136,24 @@ public static class Shell
 	}
 
 	/// <summary>
-	/// Runs a zero-length frame, and another while a scene was loaded, so that a new scene starts.
+	/// Runs a zero-length frame, and another while a scene was loaded, so that a new scene starts;
+	/// then one more, so that what the scripts show no longer counts the objects just destroyed.
 	/// </summary>
 	static void Settle()
 	{
 		for (int i = 0; i < 10 && Engine.Frame(0); i++)
 		{
 		}
+		Engine.Frame(0);
+	}
+
+	/// <summary>
+	/// An active panel, pop-up, button or icon: a blank untagged object, not a camera, spawn point,
+	/// target, prefab, label or menu.
+	/// </summary>
+	static bool Shown(GameObject g)
+	{
+		return g && g.activeSelf && g.tag == "Untagged" && g.GetComponents<Component>().Length == 1;
 	}
 
 	static string State()
@@ -149,17 +162,48 @@ public static class Shell
 		MonoBehaviour[] live = Object.FindObjectsOfType<MonoBehaviour>();
 		text.AppendLine("scene: " + Application.loadedLevelName);
 		text.AppendLine("menus: " + string.Join(", ", live.OfType<IMenuController>().Select(m => m.GetType().Name)));
+		List<string> shown = new List<string>();
+		StringBuilder centres = new StringBuilder();
 		foreach (MonoBehaviour owner in live)
 		{
 			foreach (FieldInfo field in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 			{
+				string name = owner.GetType().Name + "." + field.Name;
 				object value = field.GetValue(owner);
 				Text label = value as Text ?? (value is GameObject g && g ? g.GetComponent<Text>() : null);
 				if (label && label.gameObject.activeSelf && label.text != "")
 				{
-					text.AppendLine(owner.GetType().Name + "." + field.Name + ": " + label.text);
+					text.AppendLine(name + ": " + label.text);
+				}
+				GameObject[] objects = value as GameObject[] ?? (value is GameObject one ? new[] { one } : new GameObject[0]);
+				for (int i = 0; i < objects.Length; i++)
+				{
+					if (Shown(objects[i]))
+					{
+						shown.Add(name + (value is GameObject[] ? "[" + i + "]" : ""));
+					}
+				}
+				if (value is EnhanceScrollViewHorizontal carousel)
+				{
+					centres.AppendLine(name + ": centre " + carousel.startCenterIndex);
+				}
+				else if (value is EnhanceScrollViewHorizontal[] carousels)
+				{
+					centres.AppendLine(name + ": centres " + string.Join(" ", carousels.Select(c => c.startCenterIndex)));
 				}
 			}
+		}
+		if (shown.Count > 0)
+		{
+			text.AppendLine("shown: " + string.Join(", ", shown));
+		}
+		text.Append(centres);
+		foreach (Transform moved in live.Where(b => b is FlyingBirdAI || b is AttackScript || b is MenuCameraRotate).Select(b => b.transform).Distinct())
+		{
+			Vector3 p = moved.position;
+			Vector3 f = moved.forward;
+			int heading = ((int)Math.Round(Math.Atan2(f.x, f.z) * 180 / Math.PI) + 360) % 360;
+			text.AppendLine(moved.gameObject.name + " at (" + (int)Math.Round(p.x) + ", " + (int)Math.Round(p.y) + ", " + (int)Math.Round(p.z) + ") heading " + heading);
 		}
 		foreach (string record in Engine.records.Skip(printed))
 		{
