@@ -60,8 +60,10 @@ public class AttackScript : MonoBehaviour
 
 			// Matching the target height keeps facing and movement level.
 			targetPosition.y = transform.position.y;
-			Quaternion q = Quaternion.LookRotation (((targetPosition)-transform.position).normalized);
-			transform.rotation = Quaternion.Lerp (transform.rotation, q,Time.deltaTime * 2);
+			if (Vector3.Distance (transform.position, targetPosition) > 0) {
+				Quaternion q = Quaternion.LookRotation (((targetPosition)-transform.position).normalized);
+				transform.rotation = Quaternion.Lerp (transform.rotation, q,Time.deltaTime * 2);
+			}
 			transform.position = Vector3.MoveTowards (transform.position,targetPosition,Time.deltaTime * AnimalSpeed);
 
 		}	

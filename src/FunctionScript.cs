@@ -15,7 +15,7 @@ public class FunctionScript : MonoBehaviour {
 
 	void Start ()
 	{
-		Invoke("BannerFunc()",2);
+		Invoke("BannerFunc",2);
 	}
 
 	void Update ()

@@ -208,7 +208,7 @@ public class GameMaster : MonoBehaviour {
 		sec = Mathf.FloorToInt(currentGameTime - mints * 60);
 
 		// The Ab flags (1 not fired, 2 fired) make each HUD call happen once per round.
-		if(currentAnimals>0 && currentGameTime<0.3f)
+		if(currentAnimals>0 && currentGameTime<0.3f && watchVideoAb==1)
 		{
 			if(watchVideoAb==1)
 			{

@@ -54,12 +54,14 @@ public class PauseResume : MonoBehaviour
 	public void mainMenu ()
 	{
 		Time.timeScale = 1;
+		isPause = false;
 		StartCoroutine (Load ("Menu"));
 	}
 
 	public void restart ()
 	{
 		Time.timeScale = 1;
+		isPause = false;
 		StartCoroutine (Load (Application.loadedLevelName));
 	}
 

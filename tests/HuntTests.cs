@@ -35,15 +35,18 @@ public class HuntTests : GameTest
 	}
 
 	[Fact]
-	public void TimeOutOpensTheFreeTimeWatchVideoPanel()
+	public void TimeOutOffersTheFreeTimeVideoThenFailsTheLevel()
 	{
 		Launch();
 		Type(ToLevel(1, 1, 0));
-		string shown = Type("wait 60");
+		string shown = Type("wait 59.8");
 
 		Assert.Contains("menus: LoadingScript\n", Last);
 		Assert.Contains("log: watch video", shown);
 		Assert.DoesNotContain("log: level fail", shown);
+
+		Assert.Contains("log: level fail", Type("wait 0.6"));
+		Assert.Contains("LevelFailController", Last);
 	}
 
 	[Fact]

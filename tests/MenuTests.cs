@@ -47,10 +47,9 @@ public class MenuTests : GameTest
 	public void SettingsAreStoredAndShownByTheirIcons()
 	{
 		Launch();
-		string shown = Type("scene Menu");
+		Type("scene Menu");
 		FunctionScript menu = Find<FunctionScript>();
 		Assert.True(menu.sound.activeSelf && menu.music.activeSelf);
-		Assert.Contains("error: Trying to Invoke method: FunctionScript.BannerFunc() couldn't be called.", shown);
 
 		Type("FunctionScript.Sound", "FunctionScript.Music");
 		Assert.True(menu.soundOff.activeSelf && menu.musicOff.activeSelf);
@@ -67,7 +66,7 @@ public class MenuTests : GameTest
 		Assert.False(menu.MainMenuPanel.activeSelf);
 		Type("FunctionScript.ExitNo");
 		Assert.True(menu.MainMenuPanel.activeSelf);
-		shown = Type("FunctionScript.MoreGames", "FunctionScript.Rate", "FunctionScript.ExitYes");
+		string shown = Type("FunctionScript.MoreGames", "FunctionScript.Rate", "FunctionScript.ExitYes");
 		Assert.Contains("url: https://play.google.com/store/apps/developer?id=Example+Studio", shown);
 		Assert.Contains("url: https://play.google.com/store/apps/details?id=com.example.birdgame", shown);
 		Assert.Contains("quit", shown);

@@ -60,7 +60,8 @@ public class PauseTests : GameTest
 		Type("PauseResume.restart");
 		Assert.Contains("scene: Forest", Last);
 		Assert.False(panel);
-		Type("PauseResume.mainMenu");
+		Type("PauseResume.pause", "PauseResume.mainMenu");
 		Assert.Contains("scene: Menu", Last);
+		Assert.Equal(1, Time.timeScale);
 	}
 }
