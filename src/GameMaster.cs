@@ -50,7 +50,7 @@ public class GameMaster : MonoBehaviour {
 	/// <summary>
 	/// Called from Start, so it runs after every scene object's Awake.
 	/// </summary>
-	void Awake01 ()
+	void SetUpRound ()
 	{
 		DataCentre.Load ();
 		
@@ -170,7 +170,7 @@ public class GameMaster : MonoBehaviour {
 
 	void Start ()
 	{
-		Awake01 ();
+		SetUpRound ();
 
 		// Starts the round unpaused whatever timeScale the previous scene left.
 		Time.timeScale = 1;
