@@ -34,7 +34,7 @@ public class LikeAndRateGameScript : MonoBehaviour {
 
 	public void LikeYesButton()
 	{
-		DataCentre.LIKEGAME = true;;
+		DataCentre.LIKEGAME = true;
 		DataCentre.Save();
 		likePopup.SetActive(false);
 		ratePopup.SetActive(true);
@@ -54,7 +54,7 @@ public class LikeAndRateGameScript : MonoBehaviour {
 	}
 	public void RateNoButton()
 	{
-		DataCentre.RATEGAME = false;;
+		DataCentre.RATEGAME = false;
 		DataCentre.LIKEGAME = false;
 		ratePopup.SetActive(false);
 		DataCentre.Save();
